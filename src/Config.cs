@@ -81,7 +81,7 @@ namespace DS_80.Config
 
         public static Brush brushSelecttion = Brushes.Black;
 
-        // The choices of each screen. The first of each pair is the starting value.
+        // The choices of each screen. The first of each group is the starting value.
         public const string DATE_DISPLAY_OPTION_1 = "SHOW";
         public const string DATE_DISPLAY_OPTION_2 = "HIDE";
         public const string DATE_DISPLAY = DATE_DISPLAY_OPTION_1;
