@@ -11,14 +11,15 @@ namespace DS_80
             InitializeComponent();
         }
 
-        // Holding POWER for Config.timeShutdown seconds closes the program: the press starts the
-        // countdown and the release stops it.
-        private void Power_PreviewMouseDown(object sender, MouseButtonEventArgs e)
+        // Holding POWER for Config.timeShutdown seconds closes the program: the left press starts
+        // the countdown and its release, which the button's mouse capture brings here even off the
+        // button, stops it.
+        private void Power_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
             ((ButtonNavigationVM)FindResource("ButtonNavigation")).powerPreviewDown.Execute(null);
         }
 
-        private void Power_PreviewMouseUp(object sender, MouseButtonEventArgs e)
+        private void Power_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
             ((ButtonNavigationVM)FindResource("ButtonNavigation")).powerPreviewUp.Execute(null);
         }
