@@ -442,7 +442,7 @@ namespace DS_80.ViewModel
             // The colour is computed once at start from the default levels, so the screen shows it
             // before any button is pressed. For example, a dimmer of 100 and a contrast of 30 pass
             // levels 5 and 10.
-            AppBackground = AppBackground = Config.Config.AdjustColor(currentConstract / 3, currentDimmer / 20, "#01FF01");
+            AppBackground = Config.Config.AdjustColor(currentConstract / 3, currentDimmer / 20, "#01FF01");
 
             // The canExecute lambda always returns true, so bound buttons never grey out. The
             // limit checks inside each execute body are the only bounds.
