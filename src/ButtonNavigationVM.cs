@@ -64,7 +64,7 @@ namespace DS_80.ViewModel
                         // The getter returns a command that is executed at once with no parameter.
                         // If the getter is registered but returns null, this line throws, because
                         // ?. guards only the delegate and not its result.
-                        ConfigViewModel.getDConstract?.Invoke().Execute(null);
+                        ConfigViewModel.getDContrast?.Invoke().Execute(null);
                         break;
                     //Dimmer
                     case Config.Config.VIEW_NAVIGATE.DIMMER_VIEW:
@@ -288,7 +288,7 @@ namespace DS_80.ViewModel
                         break;
                     //Contrast
                     case Config.Config.VIEW_NAVIGATE.CONTRAST_VIEW:
-                        ConfigViewModel.getInConstract?.Invoke().Execute(null);
+                        ConfigViewModel.getInContrast?.Invoke().Execute(null);
                         break;
                     //Dimmer
                     case Config.Config.VIEW_NAVIGATE.DIMMER_VIEW:
@@ -799,7 +799,7 @@ namespace DS_80.ViewModel
 
             start = new RelayCommand<object>((p) => { return true; }, (p) =>
             {
-                ViewNavigationVM.OPEN_CONSTRACT_ACT?.Invoke();
+                ViewNavigationVM.OPEN_CONTRAST_ACT?.Invoke();
             });
 
             // A plain click toggles power through ONOFF_ACT. Holding the button is handled

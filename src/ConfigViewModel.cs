@@ -15,10 +15,10 @@ namespace DS_80.ViewModel
         public int _currentDimmer = Config.Config.dimmer_default * 20;
         /// <summary>
         /// Contrast is stored as 3 times its level, and AdjustColor gets the level back through
-        /// currentConstract / 3. The contrast commands keep it a multiple of 3 from 3 to 186, which
+        /// currentContrast / 3. The contrast commands keep it a multiple of 3 from 3 to 186, which
         /// is levels 1 to 62.
         /// </summary>
-        public int _currentConstract = Config.Config.contrast_default * 3;
+        public int _currentContrast = Config.Config.contrast_default * 3;
 
         public int currentDimmer
         {
@@ -29,12 +29,12 @@ namespace DS_80.ViewModel
             }
         }
 
-        public int currentConstract
+        public int currentContrast
         {
-            get { return _currentConstract; }
+            get { return _currentContrast; }
             set
             {
-                SetProperty(ref _currentConstract, value);
+                SetProperty(ref _currentContrast, value);
             }
         }
 
@@ -411,11 +411,11 @@ namespace DS_80.ViewModel
         public static Func<RelayCommand<object>> getDDimmer;
         public static Func<RelayCommand<object>> getInDimmer;
 
-        public static Func<RelayCommand<object>> getDConstract;
-        public static Func<RelayCommand<object>> getInConstract;
-        public RelayCommand<object> decreaseConstract { get; private set; }
+        public static Func<RelayCommand<object>> getDContrast;
+        public static Func<RelayCommand<object>> getInContrast;
+        public RelayCommand<object> decreaseContrast { get; private set; }
 
-        public RelayCommand<object> increaseConstract { get; private set; }
+        public RelayCommand<object> increaseContrast { get; private set; }
 
         public string _dateDisplay = Config.Config.DATE_DISPLAY;
         public string dateDisplay
@@ -442,7 +442,7 @@ namespace DS_80.ViewModel
             // The colour is computed once at start from the default levels, so the screen shows it
             // before any button is pressed. For example, a dimmer of 100 and a contrast of 30 pass
             // levels 5 and 10.
-            AppBackground = Config.Config.AdjustColor(currentConstract / 3, currentDimmer / 20, "#01FF01");
+            AppBackground = Config.Config.AdjustColor(currentContrast / 3, currentDimmer / 20, "#01FF01");
 
             // The canExecute lambda always returns true, so bound buttons never grey out. The
             // limit checks inside each execute body are the only bounds.
@@ -455,7 +455,7 @@ namespace DS_80.ViewModel
                 currentDimmer = currentDimmer - 20;
                 // The colour must be computed again after each level change, because AppBackground
                 // does not follow currentDimmer by itself.
-                AppBackground = Config.Config.AdjustColor(currentConstract / 3, currentDimmer / 20, "#01FF01");
+                AppBackground = Config.Config.AdjustColor(currentContrast / 3, currentDimmer / 20, "#01FF01");
 
 
             });
@@ -466,29 +466,29 @@ namespace DS_80.ViewModel
                 if (currentDimmer == 160)
                     return;
                 currentDimmer = currentDimmer + 20;
-                AppBackground = Config.Config.AdjustColor(currentConstract / 3, currentDimmer / 20, "#01FF01");
+                AppBackground = Config.Config.AdjustColor(currentContrast / 3, currentDimmer / 20, "#01FF01");
             });
 
-            decreaseConstract = new RelayCommand<object>((p) => { return true; }, (p) =>
+            decreaseContrast = new RelayCommand<object>((p) => { return true; }, (p) =>
             {
                 // The lower stop is 3, not 0, so the lowest contrast level sent to AdjustColor is
                 // 1.
-                if (currentConstract == 3)
+                if (currentContrast == 3)
                     return;
-                currentConstract = currentConstract - 3;
-                AppBackground = Config.Config.AdjustColor(currentConstract / 3, currentDimmer / 20, "#01FF01");
+                currentContrast = currentContrast - 3;
+                AppBackground = Config.Config.AdjustColor(currentContrast / 3, currentDimmer / 20, "#01FF01");
 
 
             });
 
-            increaseConstract = new RelayCommand<object>((p) => { return true; }, (p) =>
+            increaseContrast = new RelayCommand<object>((p) => { return true; }, (p) =>
             {
                 // The upper stop at 186 is level 62. It only holds while the value stays a
                 // multiple of 3.
-                if (currentConstract == 186)
+                if (currentContrast == 186)
                     return;
-                currentConstract = currentConstract + 3;
-                AppBackground = Config.Config.AdjustColor(currentConstract / 3, currentDimmer / 20, "#01FF01");
+                currentContrast = currentContrast + 3;
+                AppBackground = Config.Config.AdjustColor(currentContrast / 3, currentDimmer / 20, "#01FF01");
             });
 
             // These getters expose the command instances through static members. They are assigned
@@ -497,8 +497,8 @@ namespace DS_80.ViewModel
             getDDimmer = () => decreaseDimmner;
             getInDimmer = () => increaseDimmner;
 
-            getDConstract = () => decreaseConstract;
-            getInConstract = () => increaseConstract;
+            getDContrast = () => decreaseContrast;
+            getInContrast = () => increaseContrast;
             // These calls fill the static Action fields. Code that invokes those actions before a
             // ConfigViewModel exists will get a null reference.
             DistanceRunDisplayACT();

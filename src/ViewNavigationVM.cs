@@ -32,7 +32,7 @@ namespace DS_80.ViewModel
         public static Action OPEN_MAIN_VIEW;
         public static Action ONOFF_ACT;
         public static Action OPEN_DIMMER_ACT;
-        public static Action OPEN_CONSTRACT_ACT;
+        public static Action OPEN_CONTRAST_ACT;
         public static Action OPEN_MENU_ACT;
         public static Action OPEN_MENU_DISTANCE_ACT;
         public static Action OPEN_MENU_DEMO_ACT;
@@ -637,7 +637,7 @@ namespace DS_80.ViewModel
 
             // This opens the contrast screen, and it writes CURRENTVIEW before the flag, the same
             // way the dimmer action does.
-            OPEN_CONSTRACT_ACT = () =>
+            OPEN_CONTRAST_ACT = () =>
             {
                 CollapsedAll();
                 Config.Config.CURRENTVIEW = VIEW_NAVIGATE.CONTRAST_VIEW;
