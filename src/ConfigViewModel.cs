@@ -406,8 +406,8 @@ namespace DS_80.ViewModel
             }
         }
 
-        public RelayCommand<object> decreaseDimmner { get; private set; }
-        public RelayCommand<object> increaseDimmner { get; private set; }
+        public RelayCommand<object> decreaseDimmer { get; private set; }
+        public RelayCommand<object> increaseDimmer { get; private set; }
         public static Func<RelayCommand<object>> getDDimmer;
         public static Func<RelayCommand<object>> getInDimmer;
 
@@ -446,7 +446,7 @@ namespace DS_80.ViewModel
 
             // The canExecute lambda always returns true, so bound buttons never grey out. The
             // limit checks inside each execute body are the only bounds.
-            decreaseDimmner = new RelayCommand<object>((p) => { return true; }, (p) =>
+            decreaseDimmer = new RelayCommand<object>((p) => { return true; }, (p) =>
             {
                 // The guard tests only for an exact 0, so every step must stay 20 in size. If the
                 // value ever left the multiples of 20, it would step past 0 into negative levels.
@@ -460,7 +460,7 @@ namespace DS_80.ViewModel
 
             });
 
-            increaseDimmner = new RelayCommand<object>((p) => { return true; }, (p) =>
+            increaseDimmer = new RelayCommand<object>((p) => { return true; }, (p) =>
             {
                 // The upper stop at 160 is level 8. It only holds while every step is exactly 20.
                 if (currentDimmer == 160)
@@ -494,8 +494,8 @@ namespace DS_80.ViewModel
             // These getters expose the command instances through static members. They are assigned
             // only after the commands exist, so they never return null once the constructor has
             // finished.
-            getDDimmer = () => decreaseDimmner;
-            getInDimmer = () => increaseDimmner;
+            getDDimmer = () => decreaseDimmer;
+            getInDimmer = () => increaseDimmer;
 
             getDContrast = () => decreaseContrast;
             getInContrast = () => increaseContrast;
