@@ -98,7 +98,7 @@ namespace DS_80.ViewModel
                         break;
                     //Tàu >> TRACK DEPTH >> Cảnh báo chiều sâu
                     case Config.Config.VIEW_NAVIGATE.TRACK_DEPTH_2:
-                        ViewNavigationVM.OPEN_TRACK_DEEP_1_ACT?.Invoke();
+                        ViewNavigationVM.OPEN_TRACK_DEPTH_1_ACT?.Invoke();
                         break;
                     //Tàu >> SPEED OFFSET/PITOT >> SPEED OFFSET   
                     case Config.Config.VIEW_NAVIGATE.SPEED_OFFSET_2:
@@ -196,7 +196,7 @@ namespace DS_80.ViewModel
                         break;
                     //Tàu >> XDR OFFSET >> XDR OFFSET
                     case Config.Config.VIEW_NAVIGATE.XDR_OFFSET:
-                        ViewNavigationVM.OPEN_TRACK_DEEP_ACT?.Invoke();
+                        ViewNavigationVM.OPEN_TRACK_DEPTH_ACT?.Invoke();
                         break;
                     //Tàu >> TRACK DEPTH >> TRACK DEPTH
                     case Config.Config.VIEW_NAVIGATE.TRACK_DEPTH:
@@ -324,7 +324,7 @@ namespace DS_80.ViewModel
                         break;
                     //Tàu >> TRACK DEPTH >> Deep
                     case Config.Config.VIEW_NAVIGATE.TRACK_DEPTH_1:
-                        ViewNavigationVM.OPEN_TRACK_DEEP_2_ACT?.Invoke();
+                        ViewNavigationVM.OPEN_TRACK_DEPTH_2_ACT?.Invoke();
                         break;
                     //Tàu >> SPEED OFFSET/PITOT >> SPEED OFFSET
                     case Config.Config.VIEW_NAVIGATE.SPEED_OFFSET_1:
@@ -415,7 +415,7 @@ namespace DS_80.ViewModel
                         break;
                     //Menu >> Tàu >> SPEED OFFSET/PITOT
                     case Config.Config.VIEW_NAVIGATE.SPEED_OFFSET:
-                        ViewNavigationVM.OPEN_TRACK_DEEP_ACT?.Invoke();
+                        ViewNavigationVM.OPEN_TRACK_DEPTH_ACT?.Invoke();
                         break;
                     //Menu >> Tàu >> TRACK DEPTH
                     case Config.Config.VIEW_NAVIGATE.TRACK_DEPTH:
@@ -729,13 +729,13 @@ namespace DS_80.ViewModel
                         break;
                     //Menu >> Tàu >> TRACK DEPTH
                     case Config.Config.VIEW_NAVIGATE.TRACK_DEPTH:
-                        ViewNavigationVM.OPEN_TRACK_DEEP_1_ACT?.Invoke();
+                        ViewNavigationVM.OPEN_TRACK_DEPTH_1_ACT?.Invoke();
                         break;
                     //Menu >> Tàu >> TRACK DEPTH >> Thiết lập chiều sâu thiết bị
                     case Config.Config.VIEW_NAVIGATE.TRACK_DEPTH_1:
                     //Menu >> Tàu >> TRACK DEPTH >> Cảnh báo chiều sâu
                     case Config.Config.VIEW_NAVIGATE.TRACK_DEPTH_2:
-                        ViewNavigationVM.OPEN_TRACK_DEEP_ACT?.Invoke();
+                        ViewNavigationVM.OPEN_TRACK_DEPTH_ACT?.Invoke();
                         // Both track depth fields, the device depth and the depth alarm, are
                         // committed by a single setter.
                         ConfigViewModel.setTrackDepth?.Invoke();

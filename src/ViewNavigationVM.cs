@@ -66,9 +66,9 @@ namespace DS_80.ViewModel
         public static Action OPEN_SPEED_OFFSET_1_ACT;
         public static Action OPEN_SPEED_OFFSET_2_ACT;
         public static Action OPEN_SPEED_OFFSET_3_ACT;
-        public static Action OPEN_TRACK_DEEP_ACT;
-        public static Action OPEN_TRACK_DEEP_1_ACT;
-        public static Action OPEN_TRACK_DEEP_2_ACT;
+        public static Action OPEN_TRACK_DEPTH_ACT;
+        public static Action OPEN_TRACK_DEPTH_1_ACT;
+        public static Action OPEN_TRACK_DEPTH_2_ACT;
         public static Action OPEN_XDR_OFFSET_ACT;
         public static Action OPEN_XDR_OFFSET_1_ACT;
         public static Action OPEN_XDR_OFFSET_2_ACT;
@@ -947,7 +947,7 @@ namespace DS_80.ViewModel
         /// <summary>
         /// System menu screens. Each group has a base screen and numbered steps, and the stored
         /// VIEW_NAVIGATE value follows the flag shown. The action names do not always match the
-        /// flag names: OPEN_TRACK_DEEP_* shows sysTrackDepth*, and OPEN_SPD_DATE_GPS_ACT shows
+        /// flag names: OPEN_SPD_DATE_* shows sysSpdDateSelect*, and OPEN_SPD_DATE_GPS_ACT shows
         /// sysGPSVisible.
         /// </summary>
         void SystemViewNavigate()
@@ -1012,19 +1012,19 @@ namespace DS_80.ViewModel
                 Config.Config.CURRENTVIEW = VIEW_NAVIGATE.SPEED_OFFSET_3;
             };
 
-            OPEN_TRACK_DEEP_ACT = () =>
+            OPEN_TRACK_DEPTH_ACT = () =>
             {
                 CollapsedAll();
                 sysTrackDepthVisible = Visibility.Visible;
                 Config.Config.CURRENTVIEW = VIEW_NAVIGATE.TRACK_DEPTH;
             };
-            OPEN_TRACK_DEEP_1_ACT = () =>
+            OPEN_TRACK_DEPTH_1_ACT = () =>
             {
                 CollapsedAll();
                 sysTrackDepth1Visible = Visibility.Visible;
                 Config.Config.CURRENTVIEW = VIEW_NAVIGATE.TRACK_DEPTH_1;
             };
-            OPEN_TRACK_DEEP_2_ACT = () =>
+            OPEN_TRACK_DEPTH_2_ACT = () =>
             {
                 CollapsedAll();
                 sysTrackDepth2Visible = Visibility.Visible;
