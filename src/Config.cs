@@ -79,7 +79,7 @@ namespace DS_80.Config
         public const int dimmer_default = 5;
         public const int contrast_default = 10;
 
-        public static Brush brushSelecttion = Brushes.Black;
+        public static Brush brushSelection = Brushes.Black;
 
         // The choices of each screen. The first of each group is the starting value.
         public const string DATE_DISPLAY_OPTION_1 = "SHOW";

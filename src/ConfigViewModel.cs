@@ -48,7 +48,7 @@ namespace DS_80.ViewModel
             }
         }
 
-        private Brush _selectionBackground = Config.Config.brushSelecttion;
+        private Brush _selectionBackground = Config.Config.brushSelection;
         public Brush selectionBackground
         {
             get { return _selectionBackground; }
